@@ -21,12 +21,10 @@ class XmlDomLayoutApp
             XmlDocument xd = new XmlDocument();
             xd.XmlResolver = null;
             xd.Load(filename);
-            var oNode = xd.DocumentElement;
-            LoopThroughChildren(oNode);
+            LoopThroughChildren(xd.DocumentElement);
         }
-        catch (Exception e)
+        catch (Exception ex)
         {
-            var ex = e;
             Console.WriteLine("*** Usage: domlayout.exe <xmlfile>.");
             Console.WriteLine("Error: {0}", ex.Message);
         }
